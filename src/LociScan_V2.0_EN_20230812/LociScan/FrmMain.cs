@@ -1199,12 +1199,12 @@ namespace LociScan
                             FileInfo fi = new FileInfo(m_DataPath);
                             int iWrite = 0;
                             string dtNow = DateTime.Now.ToString("yyyyMMdd_HHmmss");
-                            string strCSVName = string.Format(@"\{0}_{1}_{2}_{3}_{4}.csv", m_OperationName, "Merge", strOperationName, fi.Name.Substring(0, fi.Name.LastIndexOf(".")), dtNow);
+                            string strCSVName = string.Format(@"/{0}_{1}_{2}_{3}_{4}.csv", m_OperationName, "Merge", strOperationName, fi.Name.Substring(0, fi.Name.LastIndexOf(".")), dtNow);
                             string strPath = Application.StartupPath + strCSVName;
                             while (File.Exists(strPath))
                             {
                                 iWrite++;
-                                strCSVName = string.Format(@"\{0}_{1}_{2}_{3}_{4}_{5}.csv", m_OperationName, "Merge", strOperationName, fi.Name.Substring(0, fi.Name.LastIndexOf(".")), dtNow, iWrite);
+                                strCSVName = string.Format(@"/{0}_{1}_{2}_{3}_{4}_{5}.csv", m_OperationName, "Merge", strOperationName, fi.Name.Substring(0, fi.Name.LastIndexOf(".")), dtNow, iWrite);
                                 strPath = Application.StartupPath + strCSVName;
                             }
 
@@ -2590,12 +2590,12 @@ namespace LociScan
                 FileInfo fi = new FileInfo(m_DataPath);
                 int iWrite = 0;
                 string dtNow = DateTime.Now.ToString("yyyyMMdd_HHmmss");
-                string strCSVName = string.Format(@"\{0}_{1}_{2}_{3}_{4}.csv", m_OperationName, mI, "GA", fi.Name.Substring(0, fi.Name.LastIndexOf(".")), dtNow);
+                string strCSVName = string.Format(@"/{0}_{1}_{2}_{3}_{4}.csv", m_OperationName, mI, "GA", fi.Name.Substring(0, fi.Name.LastIndexOf(".")), dtNow);
                 string strPath = Application.StartupPath + strCSVName;
                 while (File.Exists(strPath))
                 {
                     iWrite++;
-                    strCSVName = string.Format(@"\{0}_{1}_{2}_{3}_{4}_{5}.csv", m_OperationName, mI, "GA", fi.Name.Substring(0, fi.Name.LastIndexOf(".")), dtNow, iWrite);
+                    strCSVName = string.Format(@"/{0}_{1}_{2}_{3}_{4}_{5}.csv", m_OperationName, mI, "GA", fi.Name.Substring(0, fi.Name.LastIndexOf(".")), dtNow, iWrite);
                     strPath = Application.StartupPath + strCSVName;
                 }
                 ga.FitnessFile = strPath;
@@ -2631,11 +2631,11 @@ namespace LociScan
                 }
                 else
                 {
-                    strCSVName = string.Format(@"\{0}_{1}_{2}_{3}_{4}.csv", m_OperationName, "Merge", "GA", fi.Name.Substring(0, fi.Name.LastIndexOf(".")), dtNow);
+                    strCSVName = string.Format(@"/{0}_{1}_{2}_{3}_{4}.csv", m_OperationName, "Merge", "GA", fi.Name.Substring(0, fi.Name.LastIndexOf(".")), dtNow);
                     strStopWatch = string.Format(@"{0}-{1} {2}s {3} {4}", strCSVName, mI, ts.TotalSeconds, cmbVarietyIdentifyMethod.SelectedItem.ToString(), strMethodSetting);
                 }
 
-                string strStopWatchPath = Application.StartupPath + @"\Stopwatch.log";
+                string strStopWatchPath = Application.StartupPath + @"/Stopwatch.log";
                 StreamWriter sw = new StreamWriter(strStopWatchPath, true, Encoding.Default);
                 sw.WriteLine(strStopWatch);
                 sw.Close();
@@ -2660,12 +2660,12 @@ namespace LociScan
                 FileInfo fi = new FileInfo(m_DataPath);
                 int iWrite = 0;
                 string dtNow = DateTime.Now.ToString("yyyyMMdd_HHmmss");
-                string strCSVName = string.Format(@"\{0}_{1}_{2}_{3}.csv", m_OperationName, cmbVarietyIdentifyMethod.SelectedItem.ToString(), fi.Name.Substring(0, fi.Name.LastIndexOf(".")), dtNow);
+                string strCSVName = string.Format(@"/{0}_{1}_{2}_{3}.csv", m_OperationName, cmbVarietyIdentifyMethod.SelectedItem.ToString(), fi.Name.Substring(0, fi.Name.LastIndexOf(".")), dtNow);
                 string strPath = Application.StartupPath + strCSVName;
                 while (File.Exists(strPath))
                 {
                     iWrite++;
-                    strCSVName = string.Format(@"\{0}_{1}_{2}_{3}_{4}.csv", m_OperationName, cmbVarietyIdentifyMethod.SelectedItem.ToString(), fi.Name.Substring(0, fi.Name.LastIndexOf(".")), dtNow, iWrite);
+                    strCSVName = string.Format(@"/{0}_{1}_{2}_{3}_{4}.csv", m_OperationName, cmbVarietyIdentifyMethod.SelectedItem.ToString(), fi.Name.Substring(0, fi.Name.LastIndexOf(".")), dtNow, iWrite);
                     strPath = Application.StartupPath + strCSVName;
                 }
 
@@ -2846,12 +2846,12 @@ namespace LociScan
                 FileInfo fi = new FileInfo(m_DataPath);
                 int iWrite = 0;
                 string dtNow = DateTime.Now.ToString("yyyyMMdd_HHmmss");
-                string strCSVName = string.Format(@"\{0}_{1}_{2}.csv", m_OperationName, fi.Name.Substring(0, fi.Name.LastIndexOf(".")), dtNow);
+                string strCSVName = string.Format(@"/{0}_{1}_{2}.csv", m_OperationName, fi.Name.Substring(0, fi.Name.LastIndexOf(".")), dtNow);
                 string strPath = Application.StartupPath + strCSVName;
                 while (File.Exists(strPath))
                 {
                     iWrite++;
-                    strCSVName = string.Format(@"\{0}_{1}_{2}_{3}.csv", m_OperationName, fi.Name.Substring(0, fi.Name.LastIndexOf(".")), dtNow, iWrite);
+                    strCSVName = string.Format(@"/{0}_{1}_{2}_{3}.csv", m_OperationName, fi.Name.Substring(0, fi.Name.LastIndexOf(".")), dtNow, iWrite);
                     strPath = Application.StartupPath + strCSVName;
                 }
 
@@ -2938,12 +2938,12 @@ namespace LociScan
                 FileInfo fi = new FileInfo(m_DataPath);
                 int iWrite = 0;
                 string dtNow = DateTime.Now.ToString("yyyyMMdd_HHmmss");
-                string strCSVName = string.Format(@"\{0}_{1}_{2}_{3}_{4}.csv", m_OperationName, mI, "EA", fi.Name.Substring(0, fi.Name.LastIndexOf(".")), dtNow);
+                string strCSVName = string.Format(@"/{0}_{1}_{2}_{3}_{4}.csv", m_OperationName, mI, "EA", fi.Name.Substring(0, fi.Name.LastIndexOf(".")), dtNow);
                 string strPath = Application.StartupPath + strCSVName;
                 while (File.Exists(strPath))
                 {
                     iWrite++;
-                    strCSVName = string.Format(@"\{0}_{1}_{2}_{3}_{4}_{5}.csv", m_OperationName, mI, "EA", fi.Name.Substring(0, fi.Name.LastIndexOf(".")), dtNow, iWrite);
+                    strCSVName = string.Format(@"/{0}_{1}_{2}_{3}_{4}_{5}.csv", m_OperationName, mI, "EA", fi.Name.Substring(0, fi.Name.LastIndexOf(".")), dtNow, iWrite);
                     strPath = Application.StartupPath + strCSVName;
                 }
 
@@ -3081,10 +3081,10 @@ namespace LociScan
                 }
                 else
                 {
-                    strCSVName = string.Format(@"\{0}_{1}_{2}_{3}_{4}.csv", m_OperationName, "Merge", "EA", fi.Name.Substring(0, fi.Name.LastIndexOf(".")), dtNow);
+                    strCSVName = string.Format(@"/{0}_{1}_{2}_{3}_{4}.csv", m_OperationName, "Merge", "EA", fi.Name.Substring(0, fi.Name.LastIndexOf(".")), dtNow);
                     strShow = string.Format(@"{0}-{1} {2}s {3}", strCSVName, mI, ts.TotalSeconds, cmbVarietyIdentifyMethod.SelectedItem.ToString());
                 }
-                string strStopWatchPath = Application.StartupPath + @"\Stopwatch.log";
+                string strStopWatchPath = Application.StartupPath + @"/Stopwatch.log";
                 StreamWriter sw1 = new StreamWriter(strStopWatchPath, true, Encoding.Default);
                 sw1.WriteLine(strShow);
                 sw1.Close();
