@@ -82,8 +82,7 @@ namespace btl.generic
                     break;
                 }
 
-                double[] crossoverRates = Rates(m_CrossoverRate, fitness);
-                double[] mutationRates = Rates(m_MutationRate, fitness);
+                double[] rateScale = RateScale(fitness);
                 List<int[]> next = new List<int[]>();
                 if (m_KeepBestInGeneration)
                 {
@@ -95,16 +94,16 @@ namespace btl.generic
                     int b = Select(fitness);
                     int[] childA = population[a];
                     int[] childB = population[b];
-                    if (m_Random.NextDouble() < crossoverRates[Better(fitness[b], fitness[a]) ? b : a])
+                    if (m_Random.NextDouble() < m_CrossoverRate * rateScale[Better(fitness[b], fitness[a]) ? b : a])
                     {
                         int point = m_Random.Next(1, m_GenomeSize);
                         childA = Crossover(population[a], population[b], point);
                         childB = Crossover(population[b], population[a], point);
                     }
-                    next.Add(Mutate(childA, mutationRates[a]));
+                    next.Add(Mutate(childA, m_MutationRate * rateScale[a]));
                     if (next.Count < m_PopulationSize)
                     {
-                        next.Add(Mutate(childB, mutationRates[b]));
+                        next.Add(Mutate(childB, m_MutationRate * rateScale[b]));
                     }
                 }
                 population = next;
@@ -159,11 +158,11 @@ namespace btl.generic
             return Better(fitness[b], fitness[a]) ? b : a;
         }
 
-        // normal-GA: every individual has the set rate; self-adaption-GA: an individual at or above its
-        // generation's average gets the rate scaled down by its distance to the best, one below keeps it
-        private double[] Rates(double rate, double[] fitness)
+        // Scale of each individual's crossover and mutation rate. normal-GA: 1, the set rates; self-adaption-GA:
+        // an individual at or above its generation's average is scaled down by its distance to the best, one below keeps 1
+        private double[] RateScale(double[] fitness)
         {
-            double[] rates = new double[fitness.Length];
+            double[] scale = new double[fitness.Length];
             double[] score = new double[fitness.Length];
             double max = double.MinValue;
             double avg = 0;
@@ -175,13 +174,13 @@ namespace btl.generic
             }
             for (int i = 0; i < fitness.Length; i++)
             {
-                rates[i] = rate;
+                scale[i] = 1;
                 if (m_GAMethod == 1 && score[i] >= avg && max > avg)
                 {
-                    rates[i] = rate * (max - score[i]) / (max - avg);
+                    scale[i] = (max - score[i]) / (max - avg);
                 }
             }
-            return rates;
+            return scale;
         }
 
         // 单点交叉：a 的前 point 个位点，再依次补入 b、a 中尚未出现的位点，保证位点互不相同
