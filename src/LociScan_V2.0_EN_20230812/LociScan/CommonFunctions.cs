@@ -9,8 +9,40 @@ namespace LociScan
     {
         public string ProgressMessage { get; set; }
 
-        // 在调用者新开的线程上显示进度窗口，直到调用者 thread.Abort()
+        // 在调用者新开的线程上显示进度窗口，直到调用者 thread.Abort()。
+        // 窗口只在 finally 中创建和刷新：Abort 不会打断 finally，只会落在 Sleep 上，不会打断窗口绘制
         public void ShowProgress()
+        {
+            Form frmProgress = null;
+            try
+            {
+                while (true)
+                {
+                    try
+                    {
+                    }
+                    finally
+                    {
+                        if (frmProgress == null)
+                        {
+                            frmProgress = NewProgressForm();
+                            frmProgress.Show();
+                        }
+                        Application.DoEvents();
+                    }
+                    Thread.Sleep(50);
+                }
+            }
+            catch (ThreadAbortException)
+            {
+                if (frmProgress != null)
+                {
+                    frmProgress.Close();
+                }
+            }
+        }
+
+        private Form NewProgressForm()
         {
             Form frmProgress = new Form();
             frmProgress.Text = "LociScan V2.0";
@@ -24,14 +56,7 @@ namespace LociScan
             labMessage.Dock = DockStyle.Fill;
             labMessage.TextAlign = ContentAlignment.MiddleCenter;
             frmProgress.Controls.Add(labMessage);
-            try
-            {
-                Application.Run(frmProgress);
-            }
-            catch (ThreadAbortException)
-            {
-                frmProgress.Close();
-            }
+            return frmProgress;
         }
     }
 }
