@@ -38,6 +38,26 @@ namespace LociScan.Tests
         }
 
         [Fact]
+        public void StartClosesWhenTheRegistrationIsRefusedOrCancelled()
+        {
+            bool leftOpen;
+            Assert.NotEmpty(Window.Start("1234-5678", out leftOpen));
+            Assert.False(leftOpen);
+            Window.Start(null, out leftOpen);
+            Assert.False(leftOpen);
+        }
+
+        [Fact]
+        public void ExitClosesTheWindow()
+        {
+            using (Window window = new Window())
+            {
+                window.Click("btnExit_Click");
+                Assert.True(window.Form.IsDisposed);
+            }
+        }
+
+        [Fact]
         public void OpensSNPDataWithRowsOfLoci()
         {
             using (Window window = Open(SNPRowsLoci))

@@ -85,6 +85,39 @@ namespace LociScan.Tests
             return System.IO.File.ReadAllLines(files[0]);
         }
 
+        // Starts the program through its entry point, so that FrmMain_Load runs the licence check, and answers
+        // the register dialog as a user does: types code and presses OK or, for null, presses Cancel.
+        // Returns the machine code the dialog showed; leftOpen tells whether the main window was still shown
+        // after the answer (it is then closed, so that the start returns).
+        public static string Start(string code, out bool leftOpen)
+        {
+            string checkCode = null;
+            bool answered = false, open = false;
+            using (Timer timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += delegate
+                {
+                    Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => !f.IsDisposed);
+                    if (top is Register && !answered)
+                    {
+                        checkCode = Controls<TextBox>(top).Single(t => t.ReadOnly).Text;
+                        Controls<TextBox>(top).Single(t => !t.ReadOnly).Text = code ?? "";
+                        answered = true;
+                        Controls<Button>(top).Single(b => b.Text == (code == null ? "Cancel" : "OK")).PerformClick();
+                    }
+                    else if (top is FrmMain && answered)
+                    {
+                        open = top.Visible;
+                        top.Close();
+                    }
+                };
+                timer.Start();
+                typeof(FrmMain).Assembly.GetType("LociScan.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            }
+            leftOpen = open;
+            return checkCode;
+        }
+
         private void Answer(object sender, EventArgs e)
         {
             Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f != Form);
