@@ -92,20 +92,19 @@ namespace LociScan.Tests
         public static string Start(string code, out bool leftOpen)
         {
             string checkCode = null;
-            bool answered = false, open = false;
+            bool open = false;
             using (Timer timer = new Timer { Interval = 200 })
             {
                 timer.Tick += delegate
                 {
                     Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => !f.IsDisposed);
-                    if (top is Register && !answered)
+                    if (top is Register && checkCode == null)
                     {
                         checkCode = Controls<TextBox>(top).Single(t => t.ReadOnly).Text;
                         Controls<TextBox>(top).Single(t => !t.ReadOnly).Text = code ?? "";
-                        answered = true;
                         Controls<Button>(top).Single(b => b.Text == (code == null ? "Cancel" : "OK")).PerformClick();
                     }
-                    else if (top is FrmMain && answered)
+                    else if (top is FrmMain && checkCode != null)
                     {
                         open = top.Visible;
                         top.Close();
