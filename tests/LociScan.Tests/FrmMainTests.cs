@@ -131,6 +131,28 @@ namespace LociScan.Tests
         }
 
         [Fact]
+        public void PVDPEvaluationKeysEachSampleByItsGenotypesAtAllTheLoci()
+        {
+            // AA with CT and CG with CC are different genotypes, though their codes run together alike
+            using (Window window = Open(new[] { "Locus,S1,S2,S3", "L1,AA,CG,AA", "L2,CT,CC,CT" }))
+            {
+                window.Check("rdbLociCheck");
+                window.Get<ComboBox>("cmbVarietyIdentifyMethod").SelectedIndex = 2;
+                window.Click("btnOpenLociCSV_Click", window.File("_loci", "C1,L1,L2"));
+                window.Click("btnScanAnalysis_Click");
+                Assert.Equal(new[] { "C1,0.666666666666667" }, window.Result("LociCheck_P-VDP_"));
+            }
+            using (Window window = Open(SSRRowsSamples, "rdbSSR", "rdbRowSamplesColumnLoci"))
+            {
+                window.Check("rdbLociCheck");
+                window.Get<ComboBox>("cmbVarietyIdentifyMethod").SelectedIndex = 2;
+                window.Click("btnOpenLociCSV_Click", window.File("_loci", "C1,M1,M3"));
+                window.Click("btnScanAnalysis_Click");
+                Assert.Equal(new[] { "C1,1" }, window.Result("LociCheck_P-VDP_"));
+            }
+        }
+
+        [Fact]
         public void ExhaustiveScreeningWritesTheWorstAndTheBestCombination()
         {
             using (Window window = Open(SNPRowsLoci))
@@ -180,6 +202,18 @@ namespace LociScan.Tests
                 string row = Assert.Single(Screen(window, "LociScan_Merge_GA_")); // the last generation only
                 Assert.Matches(@"^R000G002-\d+,1,L1,L2$", row);
                 Assert.True(int.Parse(row.Split('-', ',')[1]) < 300);
+            }
+        }
+
+        [Fact]
+        public void GeneticScreeningByPVDPPassesOverLociWithMissingDataWithoutAMessage()
+        {
+            using (Window window = Open(new[] { "Locus,S1,S2,S3,S4", "L1,AA,AA,GG,GG", "L2,AA,GA,AA,AG", "L3,--,AA,AA,GG" }))
+            {
+                window.Get<CheckBox>("ckbStopWhen1").Checked = true;
+                window.Get<ComboBox>("cmbVarietyIdentifyMethod").SelectedIndex = 2;
+                Assert.Matches(@"^R000G002-\d+,1,L1,L2$", Assert.Single(Screen(window, "LociScan_Merge_GA_")));
+                Assert.Empty(window.Messages);
             }
         }
 

@@ -2390,7 +2390,10 @@ namespace LociScan
                 if (m_LociSummary[mElementIndexs[i]].MissingRate > 0)
                 {
                     string strCatch = string.Format(@"The missing rate of the selected loci combination is greater than 0, which did not meet the requirements of P-VDP！");
-                    MessageBox.Show(strCatch, "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    if (m_OperationName == "LociCheck") // only for a combination the user listed; a screening just scores it -1
+                    {
+                        MessageBox.Show(strCatch, "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    }
                     return -1;
                 }
             }
@@ -2400,7 +2403,7 @@ namespace LociScan
                 for (int i = 0; i < mElementIndexs.Length; i++)
                 {
                     LociInfo giveLociInfo = m_GVLociInfoList[j].LociInfo[mElementIndexs[i]];
-                    strGenotype += giveLociInfo.bType.ToString();
+                    strGenotype += (rdbSNP.Checked ? giveLociInfo.bType.ToString() : giveLociInfo.strType) + ",";
                 }
                 varietyGenotype[j] = strGenotype;
             }
