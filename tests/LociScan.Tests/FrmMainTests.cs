@@ -163,6 +163,15 @@ namespace LociScan.Tests
                 window.Click("btnScanAnalysis_Click");
                 Assert.Equal(new[] { "0,0.5,L4,L3", "1,1,L2,L1" }, window.Result("LociScan_R000G002_EA_"));
             }
+            using (Window window = Open(SNPRowsLoci))
+            {
+                window.Get<TabControl>("tbScanAnalysisContent").SelectedIndex = 1;
+                window.Get<ComboBox>("cmbVarietyIdentifyMethod").SelectedIndex = 4; // R-VDP-reciprocal: the lower, the better
+                window.Check("rdbUnitResult");
+                window.Set("txtGenomeSize", "2");
+                window.Click("btnScanAnalysis_Click");
+                Assert.Equal(new[] { "0,2,L4,L3", "1,1,L2,L1" }, window.Result("LociScan_R000G002_EA_"));
+            }
         }
 
         [Fact]

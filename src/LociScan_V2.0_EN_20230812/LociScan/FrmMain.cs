@@ -2966,6 +2966,7 @@ namespace LociScan
                 combine_increase(comboList, 0, selTempWorse, tarGenomeSize, tarGenomeSize, lociCount);
                 int iCmbCounts = m_All.Count;
                 double[] mResult = new double[iCmbCounts];
+                bool inv = cmbVarietyIdentifyMethod.SelectedItem.ToString().EndsWith("-reciprocal"); // 倒数适应度：越小越好
                 switch (cmbVarietyIdentifyMethod.SelectedIndex)
                 {
                     case 0:
@@ -3028,13 +3029,13 @@ namespace LociScan
                 for (int i = 1; i < iCmbCounts; i++)
                 {
                     resultCatch = mResult[i];
-                    if (resultCatch > result)
+                    if (inv ? resultCatch < result : resultCatch > result)
                     {
                         selTempBest = m_All[i];
                         result = resultCatch;
                     }
 
-                    if (resultCatch < dCmax)
+                    if (inv ? resultCatch > dCmax : resultCatch < dCmax)
                     {
                         selTempWorse = m_All[i];
                         dCmax = resultCatch;
