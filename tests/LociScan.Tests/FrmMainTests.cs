@@ -98,7 +98,7 @@ namespace LociScan.Tests
         [Fact]
         public void DataCleaningKeepsThePolymorphicSNPLociInRowsOfLoci()
         {
-            using (Window window = Open(new[] { "Locus,S1,S2,S3", "L1,AA,AA,GG", "L2,AA,AA,AA", "L3,--,CC,CC" }))
+            using (Window window = Open(new[] { "Locus,S1,S2,S3", "L1,AA,AA,GG", "L2,AA,AA,AA", "L3,--,CC,CC", "L4,AG,GA,AG" }))
             {
                 window.Check("rdbDataClean");
                 window.Click("btnScanAnalysis_Click");
@@ -115,6 +115,23 @@ namespace LociScan.Tests
                 window.Set("txtDiffGBCount", "1");
                 window.Click("btnScanAnalysis_Click");
                 Assert.Equal(new[] { "RowSamplesColumnLoci,M3", "S1,150/150", "S2,150/150", "S3,152/152" }, window.Result("DataClean_"));
+            }
+            // a heterozygote is the same as one within the setting allele by allele, in either order
+            string[] heterozygotes = { "Sample,M1,M2", "S1,200/204,150/150", "S2,201/204,150/152", "S3,204/200,150/150" };
+            using (Window window = Open(heterozygotes, "rdbSSR", "rdbRowSamplesColumnLoci"))
+            {
+                window.Check("rdbDataClean");
+                window.Set("txtDiffGBCount", "1");
+                window.Click("btnScanAnalysis_Click");
+                Assert.Equal(new[] { "RowSamplesColumnLoci,M2", "S1,150/150", "S2,150/152", "S3,150/150" }, window.Result("DataClean_"));
+            }
+            using (Window window = Open(heterozygotes, "rdbSSR", "rdbRowSamplesColumnLoci"))
+            {
+                window.Check("rdbLociCheck");
+                window.Set("txtDiffGBCount", "1");
+                window.Click("btnOpenLociCSV_Click", window.File("_loci", "C1,M1", "C2,M2"));
+                window.Click("btnScanAnalysis_Click");
+                Assert.Equal(new[] { "C1,0.333333333333333,S2,S3", "C2,0.666666666666667,S3" }, window.Result("LociCheck_R-VDP_"));
             }
         }
 

@@ -1582,7 +1582,7 @@ namespace LociScan
                                         int cmp2 = Math.Abs(a1 - b1);
                                         int cmp3 = Math.Abs(a0 - b1);
                                         int cmp4 = Math.Abs(a1 - b0);
-                                        if (cmp1 > m_DiffGBCount || cmp2 > m_DiffGBCount || cmp3 > m_DiffGBCount || cmp4 > m_DiffGBCount)
+                                        if ((cmp1 > m_DiffGBCount || cmp2 > m_DiffGBCount) && (cmp3 > m_DiffGBCount || cmp4 > m_DiffGBCount))
                                         {
                                             m_MatrixDifferentCount_L[i, j, k - m_EachCount * l] = true;
                                         }
@@ -2827,13 +2827,13 @@ namespace LociScan
                                     int cmp2 = Math.Abs(cmpResult[1] - giveGVLoci.iType[1]);
                                     int cmp3 = Math.Abs(cmpResult[0] - giveGVLoci.iType[1]);
                                     int cmp4 = Math.Abs(cmpResult[1] - giveGVLoci.iType[0]);
-                                    if (cmp1 > m_DiffGBCount || cmp2 > m_DiffGBCount || cmp3 > m_DiffGBCount || cmp4 > m_DiffGBCount)
+                                    if ((cmp1 > m_DiffGBCount || cmp2 > m_DiffGBCount) && (cmp3 > m_DiffGBCount || cmp4 > m_DiffGBCount))
                                     {
                                         giveLociInfo.Mutation = true;
                                         break;
                                     }
                                 }
-                                else
+                                else if (SNPTypeStringToByteByPN(strCatch) != giveGVLoci.bType)
                                 {
                                     giveLociInfo.Mutation = true;
                                     break;
