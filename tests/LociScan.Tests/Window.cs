@@ -66,7 +66,14 @@ namespace LociScan.Tests
             {
                 timer.Tick += Answer;
                 timer.Start();
-                typeof(FrmMain).GetMethod(handler, Private).Invoke(Form, new object[] { Form, EventArgs.Empty });
+                MethodInfo method = typeof(FrmMain).GetMethod(handler, Private);
+                method.Invoke(Form, new object[] { Form, EventArgs.Empty });
+                if (m_Answer != null)
+                {
+                    // Mono now and then ends a file dialog's modal loop before the dialog is answered; the
+                    // handler then takes it as cancelled, and the user opens the dialog again
+                    method.Invoke(Form, new object[] { Form, EventArgs.Empty });
+                }
             }
         }
 
