@@ -317,7 +317,7 @@ namespace LociScan
 
                                         string strGenotype = result[j].ToString();
                                         giveLociInfo.bType = SNPTypeStringToByteByPN(strGenotype);
-                                        if (giveLociInfo.bType == 0x01)
+                                        if (giveLociInfo.bType == c_2Null)
                                         {
                                             giveLociInfo.strType = "--";
                                             giveVarietyInfo.NullTypeCount += 1;
@@ -432,7 +432,7 @@ namespace LociScan
 
                                         string strGenotype = result[j].ToString();
                                         giveLociInfo.bType = SNPTypeStringToByteByPN(strGenotype);
-                                        if (giveLociInfo.bType == 0x01)
+                                        if (giveLociInfo.bType == c_2Null)
                                         {
                                             giveLociInfo.strType = "--";
                                             m_GVLociInfoList[j - 1].NullTypeCount += 1;
@@ -1354,7 +1354,7 @@ namespace LociScan
                     for (int j = 0; j < iVarCount; j++)
                     {
                         byte bType = m_GVLociInfoList[j].LociInfo[i].bType;
-                        if (bType == 0x01)
+                        if (bType == c_2Null)
                         {
                             nullTypeCount++;
                         }
@@ -1468,7 +1468,7 @@ namespace LociScan
                             LociInfo aVar = m_GVLociInfoList[i].LociInfo[k];
                             LociInfo bVar = m_GVLociInfoList[j].LociInfo[k];
                             //如果基因型不同，且不是空基因型
-                            if (aVar.bType != bVar.bType && aVar.bType != 1 && bVar.bType != 1)
+                            if (aVar.bType != bVar.bType && aVar.bType != c_2Null && bVar.bType != c_2Null)
                             {
                                 m_MatrixDifferentCount[i, j, k] = true;
                             }
@@ -1515,7 +1515,7 @@ namespace LociScan
                                     LociInfo aVar = m_GVLociInfoList[i].LociInfo[k];
                                     LociInfo bVar = m_GVLociInfoList[j].LociInfo[k];
                                     //如果基因型不同，且不是空基因型
-                                    if (aVar.bType != bVar.bType && aVar.bType != 1 && bVar.bType != 1)
+                                    if (aVar.bType != bVar.bType && aVar.bType != c_2Null && bVar.bType != c_2Null)
                                     {
                                         m_MatrixDifferentCount_L[i, j, k - m_EachCount * l] = true;
                                     }
@@ -1635,7 +1635,7 @@ namespace LociScan
                                     byte b0 = m_SNPbytTypeForLC[j, mElementIndexs[k]];
 
                                     //如果基因型不同，且不是空基因型
-                                    if (a0 != b0 && a0 != 0x01 && b0 != 0x01)
+                                    if (a0 != b0 && a0 != c_2Null && b0 != c_2Null)
                                     {
                                         haveDifCount++;
                                         if (haveDifCount >= m_ThresholdLociCount)
@@ -1742,7 +1742,7 @@ namespace LociScan
                                     byte b0 = m_SNPbytTypeForLC[j, mElementIndexs[k]];
 
                                     //如果基因型不同，且不是空基因型
-                                    if (a0 != b0 && a0 != 0x01 && b0 != 0x01)
+                                    if (a0 != b0 && a0 != c_2Null && b0 != c_2Null)
                                     {
                                         haveDifCount++;
                                         if (haveDifCount >= m_ThresholdLociCount)
@@ -1846,7 +1846,7 @@ namespace LociScan
                                     byte b0 = m_SNPbytTypeForLC[j, mElementIndexs[k]];
 
                                     //如果基因型不同，且不是空基因型
-                                    if (a0 != b0 && a0 != 0x01 && b0 != 0x01)
+                                    if (a0 != b0 && a0 != c_2Null && b0 != c_2Null)
                                     {
                                         haveDifCount++;
                                         if (haveDifCount >= m_ThresholdLociCount)
@@ -1968,7 +1968,7 @@ namespace LociScan
                                     byte b0 = m_SNPbytTypeForLC[j, mElementIndexs[k]];
 
                                     //如果基因型不同，且不是空基因型
-                                    if (a0 != b0 && a0 != 0x01 && b0 != 0x01)
+                                    if (a0 != b0 && a0 != c_2Null && b0 != c_2Null)
                                     {
                                         haveDifCount++;
                                         if (haveDifCount >= m_ThresholdLociCount)
@@ -2086,7 +2086,7 @@ namespace LociScan
                                     byte b0 = m_SNPbytTypeForLC[j, mElementIndexs[k]];
 
                                     //如果基因型不同，且不是空基因型
-                                    if (a0 != b0 && a0 != 0x01 && b0 != 0x01)
+                                    if (a0 != b0 && a0 != c_2Null && b0 != c_2Null)
                                     {
                                         haveDifCount++;
                                         if (haveDifCount >= m_ThresholdLociCount)
@@ -2199,7 +2199,7 @@ namespace LociScan
                             byte a0 = m_SNPbytTypeForLC[i, mElementIndexs[k]];
                             byte b0 = m_SNPbytTypeForLC[j, mElementIndexs[k]];
                             //如果基因型不同，且不是空基因型
-                            if (a0 != b0 && a0 != 0x01 && b0 != 0x01)
+                            if (a0 != b0 && a0 != c_2Null && b0 != c_2Null)
                             {
                                 differentCount++;
                             }
@@ -2277,7 +2277,7 @@ namespace LociScan
                             byte b0 = m_SNPbytTypeForLC[j, mElementIndexs[k]];
 
                             //如果基因型不同，且不是空基因型
-                            if (a0 != b0 && a0 != 0x01 && b0 != 0x01)
+                            if (a0 != b0 && a0 != c_2Null && b0 != c_2Null)
                             {
                                 differentCount++;
                             }
