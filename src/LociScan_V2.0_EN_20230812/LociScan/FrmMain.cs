@@ -1503,7 +1503,7 @@ namespace LociScan
 
                 for (int l = 0; l < iChildMatrixCount; l++)
                 {
-                    bool[, ,] m_MatrixDifferentCount_L = new bool[variertyCount, variertyCount, m_EachCount];
+                    bool[, ,] childMatrix = new bool[variertyCount, variertyCount, m_EachCount];
                     for (int i = 0; i < variertyCount; i++)
                     {
                         for (int j = i + 1; j < variertyCount; j++)
@@ -1517,7 +1517,7 @@ namespace LociScan
                                     //如果基因型不同，且不是空基因型
                                     if (aVar.bType != bVar.bType && aVar.bType != c_2Null && bVar.bType != c_2Null)
                                     {
-                                        m_MatrixDifferentCount_L[i, j, k - m_EachCount * l] = true;
+                                        childMatrix[i, j, k - m_EachCount * l] = true;
                                     }
                                 }
                                 else
@@ -1527,7 +1527,7 @@ namespace LociScan
                             }
                         }
                     }
-                    m_MatrixList.Add(m_MatrixDifferentCount_L);
+                    m_MatrixList.Add(childMatrix);
                 }
                 return true;
             }
@@ -1562,7 +1562,7 @@ namespace LociScan
 
                 for (int l = 0; l < iChildMatrixCount; l++)
                 {
-                    bool[, ,] m_MatrixDifferentCount_L = new bool[varietyCount, varietyCount, m_EachCount];
+                    bool[, ,] childMatrix = new bool[varietyCount, varietyCount, m_EachCount];
                     for (int i = 0; i < varietyCount; i++)
                     {
                         for (int j = i + 1; j < varietyCount; j++)
@@ -1584,7 +1584,7 @@ namespace LociScan
                                         int cmp4 = Math.Abs(a1 - b0);
                                         if ((cmp1 > m_DiffGBCount || cmp2 > m_DiffGBCount) && (cmp3 > m_DiffGBCount || cmp4 > m_DiffGBCount))
                                         {
-                                            m_MatrixDifferentCount_L[i, j, k - m_EachCount * l] = true;
+                                            childMatrix[i, j, k - m_EachCount * l] = true;
                                         }
                                     }
                                 }
@@ -1595,7 +1595,7 @@ namespace LociScan
                             }
                         }
                     }
-                    m_MatrixList.Add(m_MatrixDifferentCount_L);
+                    m_MatrixList.Add(childMatrix);
                 }
                 return true;
             }
@@ -1680,9 +1680,9 @@ namespace LociScan
                                     }
                                     else
                                     {
-                                        int mod = mElementIndexs[k] / m_EachCount;
-                                        int flag = mElementIndexs[k] % m_EachCount;
-                                        if (m_MatrixList[mod][i, j, flag])
+                                        int matrixIndex = mElementIndexs[k] / m_EachCount;
+                                        int lociIndex = mElementIndexs[k] % m_EachCount;
+                                        if (m_MatrixList[matrixIndex][i, j, lociIndex])
                                         {
                                             haveDifCount++;
                                             if (haveDifCount >= m_ThresholdLociCount)
@@ -1787,9 +1787,9 @@ namespace LociScan
                                     }
                                     else
                                     {
-                                        int mod = mElementIndexs[k] / m_EachCount;
-                                        int flag = mElementIndexs[k] % m_EachCount;
-                                        if (m_MatrixList[mod][i, j, flag])
+                                        int matrixIndex = mElementIndexs[k] / m_EachCount;
+                                        int lociIndex = mElementIndexs[k] % m_EachCount;
+                                        if (m_MatrixList[matrixIndex][i, j, lociIndex])
                                         {
                                             haveDifCount++;
                                             if (haveDifCount >= m_ThresholdLociCount)
@@ -1898,9 +1898,9 @@ namespace LociScan
                                     }
                                     else
                                     {
-                                        int mod = mElementIndexs[k] / m_EachCount;
-                                        int flag = mElementIndexs[k] % m_EachCount;
-                                        if (m_MatrixList[mod][i, j, flag])
+                                        int matrixIndex = mElementIndexs[k] / m_EachCount;
+                                        int lociIndex = mElementIndexs[k] % m_EachCount;
+                                        if (m_MatrixList[matrixIndex][i, j, lociIndex])
                                         {
                                             haveDifCount++;
                                             if (haveDifCount >= m_ThresholdLociCount)
@@ -2020,9 +2020,9 @@ namespace LociScan
                                     }
                                     else
                                     {
-                                        int mod = mElementIndexs[k] / m_EachCount;
-                                        int flag = mElementIndexs[k] % m_EachCount;
-                                        if (m_MatrixList[mod][i, j, flag])
+                                        int matrixIndex = mElementIndexs[k] / m_EachCount;
+                                        int lociIndex = mElementIndexs[k] % m_EachCount;
+                                        if (m_MatrixList[matrixIndex][i, j, lociIndex])
                                         {
                                             haveDifCount++;
                                             if (haveDifCount >= m_ThresholdLociCount)
@@ -2138,9 +2138,9 @@ namespace LociScan
                                     }
                                     else
                                     {
-                                        int mod = mElementIndexs[k] / m_EachCount;
-                                        int flag = mElementIndexs[k] % m_EachCount;
-                                        if (m_MatrixList[mod][i, j, flag])
+                                        int matrixIndex = mElementIndexs[k] / m_EachCount;
+                                        int lociIndex = mElementIndexs[k] % m_EachCount;
+                                        if (m_MatrixList[matrixIndex][i, j, lociIndex])
                                         {
                                             haveDifCount++;
                                             if (haveDifCount >= m_ThresholdLociCount)
@@ -2233,9 +2233,9 @@ namespace LociScan
                             }
                             else
                             {
-                                int mod = mElementIndexs[k] / m_EachCount;
-                                int flag = mElementIndexs[k] % m_EachCount;
-                                if (m_MatrixList[mod][i, j, flag])
+                                int matrixIndex = mElementIndexs[k] / m_EachCount;
+                                int lociIndex = mElementIndexs[k] % m_EachCount;
+                                if (m_MatrixList[matrixIndex][i, j, lociIndex])
                                 {
                                     differentCount++;
                                     if (differentCount >= m_ThresholdLociCount)
@@ -2311,9 +2311,9 @@ namespace LociScan
                             }
                             else
                             {
-                                int mod = mElementIndexs[k] / m_EachCount;
-                                int flag = mElementIndexs[k] % m_EachCount;
-                                if (m_MatrixList[mod][i, j, flag])
+                                int matrixIndex = mElementIndexs[k] / m_EachCount;
+                                int lociIndex = mElementIndexs[k] % m_EachCount;
+                                if (m_MatrixList[matrixIndex][i, j, lociIndex])
                                 {
                                     differentCount++;
                                     if (differentCount >= m_ThresholdLociCount)
