@@ -315,7 +315,7 @@ namespace LociScan
                                         LociInfo giveLociInfo = new LociInfo();
                                         giveLociInfo.Name = lociName[j];
 
-                                        string strGenotype = result[j].ToString();
+                                        string strGenotype = result[j];
                                         giveLociInfo.bType = SNPTypeStringToByteByPN(strGenotype);
                                         if (giveLociInfo.bType == c_2Null)
                                         {
@@ -430,7 +430,7 @@ namespace LociScan
                                         LociInfo giveLociInfo = new LociInfo();
                                         giveLociInfo.Name = result[0].Trim();
 
-                                        string strGenotype = result[j].ToString();
+                                        string strGenotype = result[j];
                                         giveLociInfo.bType = SNPTypeStringToByteByPN(strGenotype);
                                         if (giveLociInfo.bType == c_2Null)
                                         {
@@ -587,7 +587,7 @@ namespace LociScan
                     while ((data = sr.ReadLine()) != null)
                     {
                         result = data.Split(',');
-                        string strVDP = result[0].ToString().Trim();
+                        string strVDP = result[0].Trim();
                         if (m_SelectedLociIndexList.Count == 0)
                         {
                             CheckLociInfo giveVarietyInfo = new CheckLociInfo();
@@ -597,9 +597,9 @@ namespace LociScan
                             giveVarietyInfo.UnIdentifySampleName = new List<string>();
                             for (int i = 1; i < result.Length; i++)
                             {
-                                if (result[i].ToString().Trim() != "")
+                                if (result[i].Trim() != "")
                                 {
-                                    giveVarietyInfo.SelLociName.Add(result[i].ToString().Trim());
+                                    giveVarietyInfo.SelLociName.Add(result[i].Trim());
                                 }
                             }
                             m_SelectedLociIndexList.Add(giveVarietyInfo);
@@ -614,9 +614,9 @@ namespace LociScan
                                     isFound = true;
                                     for (int i = 1; i < result.Length; i++)
                                     {
-                                        if (result[i].ToString().Trim() != "")
+                                        if (result[i].Trim() != "")
                                         {
-                                            m_SelectedLociIndexList[iScan].SelLociName.Add(result[i].ToString().Trim());
+                                            m_SelectedLociIndexList[iScan].SelLociName.Add(result[i].Trim());
                                         }
                                     }
                                     break;
@@ -631,9 +631,9 @@ namespace LociScan
                                 giveVarietyInfo.UnIdentifySampleName = new List<string>();
                                 for (int i = 1; i < result.Length; i++)
                                 {
-                                    if (result[i].ToString().Trim() != "")
+                                    if (result[i].Trim() != "")
                                     {
-                                        giveVarietyInfo.SelLociName.Add(result[i].ToString().Trim());
+                                        giveVarietyInfo.SelLociName.Add(result[i].Trim());
                                     }
                                 }
                                 m_SelectedLociIndexList.Add(giveVarietyInfo);
@@ -1320,7 +1320,7 @@ namespace LociScan
                         }
 
                         actualTypeCount = (iVarCount - nullTypeCount);
-                        giveLociInfo.MissingRate = Convert.ToDouble(nullTypeCount) / iVarCount;
+                        giveLociInfo.MissingRate = nullTypeCount / iVarCount;
                     }
 
                     for (int j = 0; j < mGenotypeInfo.GNameList.Count; j++)
@@ -2550,8 +2550,7 @@ namespace LociScan
 
                 if (rdbThresholdLociCount.Checked)
                 {
-                    int iCatch = Convert.ToInt32(txtThresholdLociCount.Text);
-                    m_ThresholdLociCount = iCatch;
+                    m_ThresholdLociCount = Convert.ToInt32(txtThresholdLociCount.Text);
                 }
                 else
                 {
@@ -2929,8 +2928,7 @@ namespace LociScan
 
                 if (rdbThresholdLociCount.Checked)
                 {
-                    int iCatch = Convert.ToInt32(txtThresholdLociCount.Text);
-                    m_ThresholdLociCount = iCatch;
+                    m_ThresholdLociCount = Convert.ToInt32(txtThresholdLociCount.Text);
                 }
                 else
                 {
