@@ -37,7 +37,7 @@ namespace LociScan
             this.labLociFilePath = new System.Windows.Forms.Label();
             this.txtLociFilePath = new System.Windows.Forms.TextBox();
             this.plScanMethod = new System.Windows.Forms.Panel();
-            this.label7 = new System.Windows.Forms.Label();
+            this.labVarietyThreshold = new System.Windows.Forms.Label();
             this.rdbThresholdLociCount = new System.Windows.Forms.RadioButton();
             this.cmbVarietyIdentifyMethod = new System.Windows.Forms.ComboBox();
             this.rdbThresholdLociRate = new System.Windows.Forms.RadioButton();
@@ -71,7 +71,7 @@ namespace LociScan
             this.rdbDataClean = new System.Windows.Forms.RadioButton();
             this.btnExit = new System.Windows.Forms.Button();
             this.btnOpenResultFolder = new System.Windows.Forms.Button();
-            this.panel2 = new System.Windows.Forms.Panel();
+            this.plDataStructure = new System.Windows.Forms.Panel();
             this.ckbDeleteHeterozygousLoci = new System.Windows.Forms.CheckBox();
             this.rdbRowLociColumnSamples = new System.Windows.Forms.RadioButton();
             this.rdbRowSamplesColumnLoci = new System.Windows.Forms.RadioButton();
@@ -87,7 +87,7 @@ namespace LociScan
             this.label17 = new System.Windows.Forms.Label();
             this.rdbBatchGenomeSize = new System.Windows.Forms.RadioButton();
             this.rdbGenomeSize = new System.Windows.Forms.RadioButton();
-            this.panel1 = new System.Windows.Forms.Panel();
+            this.plMarkerType = new System.Windows.Forms.Panel();
             this.labMissingDataFormat = new System.Windows.Forms.Label();
             this.rdbSSR = new System.Windows.Forms.RadioButton();
             this.rdbSNP = new System.Windows.Forms.RadioButton();
@@ -112,10 +112,10 @@ namespace LociScan
             this.tbScanAnalysisContent.SuspendLayout();
             this.tpGASetting.SuspendLayout();
             this.plOperation.SuspendLayout();
-            this.panel2.SuspendLayout();
+            this.plDataStructure.SuspendLayout();
             this.statusStrip1.SuspendLayout();
             this.plLociCount.SuspendLayout();
-            this.panel1.SuspendLayout();
+            this.plMarkerType.SuspendLayout();
             this.plSSRsetting.SuspendLayout();
             this.plCycleTime.SuspendLayout();
             this.plResultFormat.SuspendLayout();
@@ -199,7 +199,7 @@ namespace LociScan
             // 
             this.plScanMethod.BackColor = System.Drawing.Color.LightGreen;
             this.plScanMethod.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.plScanMethod.Controls.Add(this.label7);
+            this.plScanMethod.Controls.Add(this.labVarietyThreshold);
             this.plScanMethod.Controls.Add(this.rdbThresholdLociCount);
             this.plScanMethod.Controls.Add(this.cmbVarietyIdentifyMethod);
             this.plScanMethod.Controls.Add(this.rdbThresholdLociRate);
@@ -212,15 +212,15 @@ namespace LociScan
             this.plScanMethod.Size = new System.Drawing.Size(427, 176);
             this.plScanMethod.TabIndex = 128;
             // 
-            // label7
+            // labVarietyThreshold
             // 
-            this.label7.AutoSize = true;
-            this.label7.Font = new System.Drawing.Font("Times New Roman", 10.8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label7.Location = new System.Drawing.Point(5, 55);
-            this.label7.Name = "label7";
-            this.label7.Size = new System.Drawing.Size(202, 21);
-            this.label7.TabIndex = 137;
-            this.label7.Text = "Variety Threshold Setting:";
+            this.labVarietyThreshold.AutoSize = true;
+            this.labVarietyThreshold.Font = new System.Drawing.Font("Times New Roman", 10.8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.labVarietyThreshold.Location = new System.Drawing.Point(5, 55);
+            this.labVarietyThreshold.Name = "labVarietyThreshold";
+            this.labVarietyThreshold.Size = new System.Drawing.Size(202, 21);
+            this.labVarietyThreshold.TabIndex = 137;
+            this.labVarietyThreshold.Text = "Variety Threshold Setting:";
             // 
             // rdbThresholdLociCount
             // 
@@ -591,18 +591,18 @@ namespace LociScan
             this.btnOpenResultFolder.UseVisualStyleBackColor = true;
             this.btnOpenResultFolder.Click += new System.EventHandler(this.btnOpenResultFolder_Click);
             // 
-            // panel2
+            // plDataStructure
             // 
-            this.panel2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.panel2.Controls.Add(this.ckbDeleteHeterozygousLoci);
-            this.panel2.Controls.Add(this.rdbRowLociColumnSamples);
-            this.panel2.Controls.Add(this.rdbRowSamplesColumnLoci);
-            this.panel2.Controls.Add(this.label4);
-            this.panel2.Location = new System.Drawing.Point(38, 136);
-            this.panel2.Margin = new System.Windows.Forms.Padding(5, 6, 5, 6);
-            this.panel2.Name = "panel2";
-            this.panel2.Size = new System.Drawing.Size(891, 48);
-            this.panel2.TabIndex = 133;
+            this.plDataStructure.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.plDataStructure.Controls.Add(this.ckbDeleteHeterozygousLoci);
+            this.plDataStructure.Controls.Add(this.rdbRowLociColumnSamples);
+            this.plDataStructure.Controls.Add(this.rdbRowSamplesColumnLoci);
+            this.plDataStructure.Controls.Add(this.label4);
+            this.plDataStructure.Location = new System.Drawing.Point(38, 136);
+            this.plDataStructure.Margin = new System.Windows.Forms.Padding(5, 6, 5, 6);
+            this.plDataStructure.Name = "plDataStructure";
+            this.plDataStructure.Size = new System.Drawing.Size(891, 48);
+            this.plDataStructure.TabIndex = 133;
             // 
             // ckbDeleteHeterozygousLoci
             // 
@@ -759,19 +759,19 @@ namespace LociScan
             this.rdbGenomeSize.UseVisualStyleBackColor = true;
             this.rdbGenomeSize.CheckedChanged += new System.EventHandler(this.rdbGenomeSize_CheckedChanged);
             // 
-            // panel1
+            // plMarkerType
             // 
-            this.panel1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.panel1.Controls.Add(this.labMissingDataFormat);
-            this.panel1.Controls.Add(this.rdbSSR);
-            this.panel1.Controls.Add(this.rdbSNP);
-            this.panel1.Controls.Add(this.label2);
-            this.panel1.Font = new System.Drawing.Font("Times New Roman", 10.8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.panel1.Location = new System.Drawing.Point(38, 77);
-            this.panel1.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
-            this.panel1.Name = "panel1";
-            this.panel1.Size = new System.Drawing.Size(891, 48);
-            this.panel1.TabIndex = 143;
+            this.plMarkerType.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.plMarkerType.Controls.Add(this.labMissingDataFormat);
+            this.plMarkerType.Controls.Add(this.rdbSSR);
+            this.plMarkerType.Controls.Add(this.rdbSNP);
+            this.plMarkerType.Controls.Add(this.label2);
+            this.plMarkerType.Font = new System.Drawing.Font("Times New Roman", 10.8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.plMarkerType.Location = new System.Drawing.Point(38, 77);
+            this.plMarkerType.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.plMarkerType.Name = "plMarkerType";
+            this.plMarkerType.Size = new System.Drawing.Size(891, 48);
+            this.plMarkerType.TabIndex = 143;
             // 
             // labMissingDataFormat
             // 
@@ -1008,10 +1008,10 @@ namespace LociScan
             this.Controls.Add(this.plResultFormat);
             this.Controls.Add(this.plCycleTime);
             this.Controls.Add(this.plSSRsetting);
-            this.Controls.Add(this.panel1);
+            this.Controls.Add(this.plMarkerType);
             this.Controls.Add(this.plLociCount);
             this.Controls.Add(this.statusStrip1);
-            this.Controls.Add(this.panel2);
+            this.Controls.Add(this.plDataStructure);
             this.Controls.Add(this.btnOpenResultFolder);
             this.Controls.Add(this.btnExit);
             this.Controls.Add(this.plOperation);
@@ -1039,14 +1039,14 @@ namespace LociScan
             this.tpGASetting.PerformLayout();
             this.plOperation.ResumeLayout(false);
             this.plOperation.PerformLayout();
-            this.panel2.ResumeLayout(false);
-            this.panel2.PerformLayout();
+            this.plDataStructure.ResumeLayout(false);
+            this.plDataStructure.PerformLayout();
             this.statusStrip1.ResumeLayout(false);
             this.statusStrip1.PerformLayout();
             this.plLociCount.ResumeLayout(false);
             this.plLociCount.PerformLayout();
-            this.panel1.ResumeLayout(false);
-            this.panel1.PerformLayout();
+            this.plMarkerType.ResumeLayout(false);
+            this.plMarkerType.PerformLayout();
             this.plSSRsetting.ResumeLayout(false);
             this.plSSRsetting.PerformLayout();
             this.plCycleTime.ResumeLayout(false);
@@ -1097,7 +1097,7 @@ namespace LociScan
         private System.Windows.Forms.Panel plOperation;
         private System.Windows.Forms.Button btnExit;
         private System.Windows.Forms.Button btnOpenResultFolder;
-        private System.Windows.Forms.Panel panel2;
+        private System.Windows.Forms.Panel plDataStructure;
         private System.Windows.Forms.RadioButton rdbRowLociColumnSamples;
         private System.Windows.Forms.RadioButton rdbRowSamplesColumnLoci;
         private System.Windows.Forms.Label label4;
@@ -1114,7 +1114,7 @@ namespace LociScan
         private System.Windows.Forms.RadioButton rdbBatchGenomeSize;
         private System.Windows.Forms.RadioButton rdbGenomeSize;
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel1;
-        private System.Windows.Forms.Panel panel1;
+        private System.Windows.Forms.Panel plMarkerType;
         private System.Windows.Forms.RadioButton rdbSSR;
         private System.Windows.Forms.RadioButton rdbSNP;
         private System.Windows.Forms.Label label2;
@@ -1123,7 +1123,7 @@ namespace LociScan
         private System.Windows.Forms.Label labDiffGB;
         private System.Windows.Forms.TextBox txtDiffGBCount;
         private System.Windows.Forms.Label label6;
-        private System.Windows.Forms.Label label7;
+        private System.Windows.Forms.Label labVarietyThreshold;
         private System.Windows.Forms.Label label17;
         private System.Windows.Forms.Panel plCycleTime;
         private System.Windows.Forms.TextBox txtCycleTimes;

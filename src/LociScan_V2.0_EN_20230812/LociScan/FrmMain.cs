@@ -249,8 +249,8 @@ namespace LociScan
         #region 文件读取
         private void btnOpenDataCSV_Click(object sender, EventArgs e)
         {
-            panel1.Enabled = false;
-            panel2.Enabled = false;
+            plMarkerType.Enabled = false;
+            plDataStructure.Enabled = false;
             ofdOpenDataSource.Filter = "CSV File(*.csv)|*.csv|All File(*.*)|*.*";   //设置要选择的文件的类型
             ofdOpenDataSource.RestoreDirectory = true;   //设置记忆最后一次打开的目录
             ofdOpenDataSource.FilterIndex = 1;   //设置打开文件的默认类型
@@ -261,8 +261,8 @@ namespace LociScan
             }
             else // If false do thing 否则
             {
-                panel1.Enabled = true;
-                panel2.Enabled = true;
+                plMarkerType.Enabled = true;
+                plDataStructure.Enabled = true;
                 m_DataPath = "";
                 txtDataFilePath.Text = "";
                 return;
@@ -528,8 +528,8 @@ namespace LociScan
                     {
                         MessageBox.Show("Data don't match marker type, please change another source！", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         txtDataFilePath.Text = "";
-                        panel1.Enabled = true;
-                        panel2.Enabled = true;
+                        plMarkerType.Enabled = true;
+                        plDataStructure.Enabled = true;
                         this.btnOpenDataCSV.Focus();
                     }
                     // 关闭打开的数据文件
@@ -3129,7 +3129,7 @@ namespace LociScan
         {
             if (cmbVarietyIdentifyMethod.SelectedItem.ToString() == "TDP" || cmbVarietyIdentifyMethod.SelectedItem.ToString() == "TDP-reciprocal")
             {
-                label7.Visible = false;
+                labVarietyThreshold.Visible = false;
                 rdbThresholdLociCount.Visible = false;
                 rdbThresholdLociRate.Visible = false;
                 txtThresholdLociCount.Visible = false;
@@ -3137,7 +3137,7 @@ namespace LociScan
             }
             else
             {
-                label7.Visible = true;
+                labVarietyThreshold.Visible = true;
                 rdbThresholdLociCount.Visible = true;
                 rdbThresholdLociRate.Visible = true;
                 txtThresholdLociCount.Visible = true;
