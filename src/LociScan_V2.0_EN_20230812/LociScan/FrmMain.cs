@@ -1498,7 +1498,6 @@ namespace LociScan
                 int iChildMatrixCount = Convert.ToInt32(Math.Ceiling(lociCount / giveNum));
 
                 m_EachCount = lociCount / iChildMatrixCount;
-                int leftCount = lociCount % iChildMatrixCount;
                 m_MatrixList = new List<bool[, ,]>();
 
                 for (int l = 0; l < iChildMatrixCount; l++)
@@ -1557,7 +1556,6 @@ namespace LociScan
                 }
 
                 m_EachCount = lociCount / iChildMatrixCount;
-                int leftCount = lociCount % iChildMatrixCount;
                 m_MatrixList = new List<bool[, ,]>();
 
                 for (int l = 0; l < iChildMatrixCount; l++)
@@ -2950,7 +2948,7 @@ namespace LociScan
 
                 double result = 0;
                 double dCmax = 0;
-                double resultCatch = 0, dCmaxCatch = 0;
+                double resultCatch = 0;
                 int[] selTempWorse = new int[tarGenomeSize];
                 int[] selTempBest = new int[tarGenomeSize];
                 int[] comboList = new int[lociCount];
