@@ -2501,7 +2501,7 @@ namespace LociScan
 
         #region GA
 
-        private bool GAAnalysis(string mI)
+        private bool GAAnalysis(string mRunName)
         {
             double crossoverRate;
             double mutationRate;
@@ -2544,7 +2544,7 @@ namespace LociScan
                 double mutateFactor = Convert.ToDouble(txtDenpendOnGeneration.Text);
 
                 GA ga = new GA(m_GAMethod, crossoverRate, mutationRate, popSize, lastGenerationCount, tarGenomeSize, lociCount,
-                        keepBestInGeneration, mutateMethod, mutateFactor, m_LociName, isGenetationAll, isUnitResult, mI, isStopWhen1);
+                        keepBestInGeneration, mutateMethod, mutateFactor, m_LociName, isGenetationAll, isUnitResult, mRunName, isStopWhen1);
 
                 if (rdbThresholdLociCount.Checked)
                 {
@@ -2590,12 +2590,12 @@ namespace LociScan
                 FileInfo fi = new FileInfo(m_DataPath);
                 int iWrite = 0;
                 string dtNow = DateTime.Now.ToString("yyyyMMdd_HHmmss");
-                string strCSVName = string.Format(@"/{0}_{1}_{2}_{3}_{4}.csv", m_OperationName, mI, "GA", fi.Name.Substring(0, fi.Name.LastIndexOf(".")), dtNow);
+                string strCSVName = string.Format(@"/{0}_{1}_{2}_{3}_{4}.csv", m_OperationName, mRunName, "GA", fi.Name.Substring(0, fi.Name.LastIndexOf(".")), dtNow);
                 string strPath = Application.StartupPath + strCSVName;
                 while (File.Exists(strPath))
                 {
                     iWrite++;
-                    strCSVName = string.Format(@"/{0}_{1}_{2}_{3}_{4}_{5}.csv", m_OperationName, mI, "GA", fi.Name.Substring(0, fi.Name.LastIndexOf(".")), dtNow, iWrite);
+                    strCSVName = string.Format(@"/{0}_{1}_{2}_{3}_{4}_{5}.csv", m_OperationName, mRunName, "GA", fi.Name.Substring(0, fi.Name.LastIndexOf(".")), dtNow, iWrite);
                     strPath = Application.StartupPath + strCSVName;
                 }
                 ga.FitnessFile = strPath;
@@ -2632,7 +2632,7 @@ namespace LociScan
                 else
                 {
                     strCSVName = string.Format(@"/{0}_{1}_{2}_{3}_{4}.csv", m_OperationName, "Merge", "GA", fi.Name.Substring(0, fi.Name.LastIndexOf(".")), dtNow);
-                    strStopWatch = string.Format(@"{0}-{1} {2}s {3} {4}", strCSVName, mI, ts.TotalSeconds, cmbVarietyIdentifyMethod.SelectedItem.ToString(), strMethodSetting);
+                    strStopWatch = string.Format(@"{0}-{1} {2}s {3} {4}", strCSVName, mRunName, ts.TotalSeconds, cmbVarietyIdentifyMethod.SelectedItem.ToString(), strMethodSetting);
                 }
 
                 string strStopWatchPath = Application.StartupPath + @"/Stopwatch.log";
@@ -2914,7 +2914,7 @@ namespace LociScan
         #endregion
 
         #region 穷举法
-        private bool EAAnalysis(string mI)
+        private bool EAAnalysis(string mRunName)
         {
             try
             {
@@ -2937,12 +2937,12 @@ namespace LociScan
                 FileInfo fi = new FileInfo(m_DataPath);
                 int iWrite = 0;
                 string dtNow = DateTime.Now.ToString("yyyyMMdd_HHmmss");
-                string strCSVName = string.Format(@"/{0}_{1}_{2}_{3}_{4}.csv", m_OperationName, mI, "EA", fi.Name.Substring(0, fi.Name.LastIndexOf(".")), dtNow);
+                string strCSVName = string.Format(@"/{0}_{1}_{2}_{3}_{4}.csv", m_OperationName, mRunName, "EA", fi.Name.Substring(0, fi.Name.LastIndexOf(".")), dtNow);
                 string strPath = Application.StartupPath + strCSVName;
                 while (File.Exists(strPath))
                 {
                     iWrite++;
-                    strCSVName = string.Format(@"/{0}_{1}_{2}_{3}_{4}_{5}.csv", m_OperationName, mI, "EA", fi.Name.Substring(0, fi.Name.LastIndexOf(".")), dtNow, iWrite);
+                    strCSVName = string.Format(@"/{0}_{1}_{2}_{3}_{4}_{5}.csv", m_OperationName, mRunName, "EA", fi.Name.Substring(0, fi.Name.LastIndexOf(".")), dtNow, iWrite);
                     strPath = Application.StartupPath + strCSVName;
                 }
 
@@ -3057,14 +3057,14 @@ namespace LociScan
                 }
                 else
                 {
-                    string giveInformation = string.Format(@"{0}-worst,{1}", mI, dCmax);
+                    string giveInformation = string.Format(@"{0}-worst,{1}", mRunName, dCmax);
                     for (int i = 0; i < selTempWorse.Length; i++)
                     {
                         giveInformation += string.Format(@",{0}", m_LociName[selTempWorse[i]]);
                     }
                     m_ResultList.Add(giveInformation);
 
-                    giveInformation = string.Format(@"{0}-best,{1}", mI, result);
+                    giveInformation = string.Format(@"{0}-best,{1}", mRunName, result);
                     for (int i = 0; i < selTempBest.Length; i++)
                     {
                         giveInformation += string.Format(@",{0}", m_LociName[selTempBest[i]]);
@@ -3082,7 +3082,7 @@ namespace LociScan
                 else
                 {
                     strCSVName = string.Format(@"/{0}_{1}_{2}_{3}_{4}.csv", m_OperationName, "Merge", "EA", fi.Name.Substring(0, fi.Name.LastIndexOf(".")), dtNow);
-                    strShow = string.Format(@"{0}-{1} {2}s {3}", strCSVName, mI, ts.TotalSeconds, cmbVarietyIdentifyMethod.SelectedItem.ToString());
+                    strShow = string.Format(@"{0}-{1} {2}s {3}", strCSVName, mRunName, ts.TotalSeconds, cmbVarietyIdentifyMethod.SelectedItem.ToString());
                 }
                 string strStopWatchPath = Application.StartupPath + @"/Stopwatch.log";
                 StreamWriter sw1 = new StreamWriter(strStopWatchPath, true, Encoding.Default);
