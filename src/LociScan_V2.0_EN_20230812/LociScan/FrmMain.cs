@@ -1612,19 +1612,19 @@ namespace LociScan
         {
             double result = 0.0;
             int variertyCount = m_GVLociInfoList.Count;
-            bool[] isSaved = new bool[variertyCount];
-            int sharePointCount = 0;
+            bool[] isUnidentified = new bool[variertyCount];
+            int identifiedCount = 0;
             int countAxis0 = mElementIndexs.Length;
 
             if (rdbSNP.Checked)
             {
                 for (int i = 0; i < variertyCount; i++)
                 {
-                    if (isSaved[i] == false)
+                    if (isUnidentified[i] == false)
                     {
                         for (int j = i + 1; j < variertyCount; j++)
                         {
-                            if (isSaved[j] == false)
+                            if (isUnidentified[j] == false)
                             {
                                 int haveDifCount = 0;
                                 for (int k = 0; k < countAxis0; k++)
@@ -1644,8 +1644,8 @@ namespace LociScan
                                 }
                                 if (haveDifCount < m_ThresholdLociCount)
                                 {
-                                    isSaved[i] = true;
-                                    isSaved[j] = true;
+                                    isUnidentified[i] = true;
+                                    isUnidentified[j] = true;
                                 }
                             }
                         }
@@ -1656,11 +1656,11 @@ namespace LociScan
             {
                 for (int i = 0; i < variertyCount; i++)
                 {
-                    if (isSaved[i] == false)
+                    if (isUnidentified[i] == false)
                     {
                         for (int j = i + 1; j < variertyCount; j++)
                         {
-                            if (isSaved[j] == false)
+                            if (isUnidentified[j] == false)
                             {
                                 int haveDifCount = 0;
                                 for (int k = 0; k < countAxis0; k++)
@@ -1692,8 +1692,8 @@ namespace LociScan
                                 }
                                 if (haveDifCount < m_ThresholdLociCount)
                                 {
-                                    isSaved[i] = true;
-                                    isSaved[j] = true;
+                                    isUnidentified[i] = true;
+                                    isUnidentified[j] = true;
                                 }
                             }
                         }
@@ -1701,37 +1701,37 @@ namespace LociScan
                 }
             }
 
-            for (int i = 0; i < isSaved.Length; i++)
+            for (int i = 0; i < isUnidentified.Length; i++)
             {
-                if (isSaved[i] == false)
+                if (isUnidentified[i] == false)
                 {
-                    sharePointCount++;
+                    identifiedCount++;
                 }
                 else
                 {
                     m_SelectedLociIndexList[mSelIndex].UnIdentifySampleName.Add(m_GVLociInfoList[i].SampleName);
                 }
             }
-            result = Convert.ToDouble(sharePointCount) / variertyCount;
+            result = Convert.ToDouble(identifiedCount) / variertyCount;
             return result;
         }
         private double OVDPForGA(int[] mElementIndexs)
         {
             double result = 0.0;
             int variertyCount = m_GVLociInfoList.Count;
-            bool[] isSaved = new bool[variertyCount];
-            int sharePointCount = 0;
+            bool[] isUnidentified = new bool[variertyCount];
+            int identifiedCount = 0;
             int countAxis0 = mElementIndexs.Length;
 
             if (rdbSNP.Checked)
             {
                 for (int i = 0; i < variertyCount; i++)
                 {
-                    if (isSaved[i] == false)
+                    if (isUnidentified[i] == false)
                     {
                         for (int j = i + 1; j < variertyCount; j++)
                         {
-                            if (isSaved[j] == false)
+                            if (isUnidentified[j] == false)
                             {
                                 int haveDifCount = 0;
                                 for (int k = 0; k < countAxis0; k++)
@@ -1751,8 +1751,8 @@ namespace LociScan
                                 }
                                 if (haveDifCount < m_ThresholdLociCount)
                                 {
-                                    isSaved[i] = true;
-                                    isSaved[j] = true;
+                                    isUnidentified[i] = true;
+                                    isUnidentified[j] = true;
                                 }
                             }
                         }
@@ -1763,11 +1763,11 @@ namespace LociScan
             {
                 for (int i = 0; i < variertyCount; i++)
                 {
-                    if (isSaved[i] == false)
+                    if (isUnidentified[i] == false)
                     {
                         for (int j = i + 1; j < variertyCount; j++)
                         {
-                            if (isSaved[j] == false)
+                            if (isUnidentified[j] == false)
                             {
                                 int haveDifCount = 0;
                                 for (int k = 0; k < countAxis0; k++)
@@ -1799,8 +1799,8 @@ namespace LociScan
                                 }
                                 if (haveDifCount < m_ThresholdLociCount)
                                 {
-                                    isSaved[i] = true;
-                                    isSaved[j] = true;
+                                    isUnidentified[i] = true;
+                                    isUnidentified[j] = true;
                                 }
                             }
                         }
@@ -1808,14 +1808,14 @@ namespace LociScan
                 }
             }
 
-            for (int i = 0; i < isSaved.Length; i++)
+            for (int i = 0; i < isUnidentified.Length; i++)
             {
-                if (isSaved[i] == false)
+                if (isUnidentified[i] == false)
                 {
-                    sharePointCount++;
+                    identifiedCount++;
                 }
             }
-            result = Convert.ToDouble(sharePointCount) / variertyCount;
+            result = Convert.ToDouble(identifiedCount) / variertyCount;
             return result;
         }
 
@@ -1823,19 +1823,19 @@ namespace LociScan
         {
             double result = 0.0;
             int variertyCount = m_GVLociInfoList.Count;
-            bool[] isSaved = new bool[variertyCount];
-            int sharePointCount = 0;
+            bool[] isUnidentified = new bool[variertyCount];
+            int identifiedCount = 0;
             int countAxis0 = mElementIndexs.Length;
 
             if (rdbSNP.Checked)
             {
                 for (int i = 0; i < variertyCount; i++)
                 {
-                    if (isSaved[i] == false)
+                    if (isUnidentified[i] == false)
                     {
                         for (int j = i + 1; j < variertyCount; j++)
                         {
-                            if (isSaved[j] == false)
+                            if (isUnidentified[j] == false)
                             {
                                 int haveDifCount = 0;
                                 for (int k = 0; k < countAxis0; k++)
@@ -1857,12 +1857,12 @@ namespace LociScan
                                 {
                                     if (m_GVLociInfoList[i].NullTypeCount > m_GVLociInfoList[j].NullTypeCount)
                                     {
-                                        isSaved[i] = true;
+                                        isUnidentified[i] = true;
                                         break;
                                     }
                                     else
                                     {
-                                        isSaved[j] = true;
+                                        isUnidentified[j] = true;
                                     }
                                 }
                             }
@@ -1874,11 +1874,11 @@ namespace LociScan
             {
                 for (int i = 0; i < variertyCount; i++)
                 {
-                    if (isSaved[i] == false)
+                    if (isUnidentified[i] == false)
                     {
                         for (int j = i + 1; j < variertyCount; j++)
                         {
-                            if (isSaved[j] == false)
+                            if (isUnidentified[j] == false)
                             {
                                 int haveDifCount = 0;
                                 for (int k = 0; k < countAxis0; k++)
@@ -1912,12 +1912,12 @@ namespace LociScan
                                 {
                                     if (m_GVLociInfoList[i].NullTypeCount > m_GVLociInfoList[j].NullTypeCount)
                                     {
-                                        isSaved[i] = true;
+                                        isUnidentified[i] = true;
                                         break;
                                     }
                                     else
                                     {
-                                        isSaved[j] = true;
+                                        isUnidentified[j] = true;
                                     }
                                 }
                             }
@@ -1926,18 +1926,18 @@ namespace LociScan
                 }
             }
 
-            for (int i = 0; i < isSaved.Length; i++)
+            for (int i = 0; i < isUnidentified.Length; i++)
             {
-                if (isSaved[i] == false)
+                if (isUnidentified[i] == false)
                 {
-                    sharePointCount++;
+                    identifiedCount++;
                 }
                 else
                 {
                     m_SelectedLociIndexList[mSelIndex].UnIdentifySampleName.Add(m_GVLociInfoList[i].SampleName);
                 }
             }
-            result = Convert.ToDouble(sharePointCount) / variertyCount;
+            result = Convert.ToDouble(identifiedCount) / variertyCount;
             return result;
         }
 
@@ -1945,19 +1945,19 @@ namespace LociScan
         {
             double result = 0.0;
             int variertyCount = m_GVLociInfoList.Count;
-            bool[] isSaved = new bool[variertyCount];
-            int sharePointCount = 0;
+            bool[] isUnidentified = new bool[variertyCount];
+            int identifiedCount = 0;
             int countAxis0 = mElementIndexs.Length;
 
             if (rdbSNP.Checked)
             {
                 for (int i = 0; i < variertyCount; i++)
                 {
-                    if (isSaved[i] == false)
+                    if (isUnidentified[i] == false)
                     {
                         for (int j = i + 1; j < variertyCount; j++)
                         {
-                            if (isSaved[j] == false)
+                            if (isUnidentified[j] == false)
                             {
                                 int haveDifCount = 0;
                                 for (int k = 0; k < countAxis0; k++)
@@ -1979,12 +1979,12 @@ namespace LociScan
                                 {
                                     if (m_GVLociInfoList[i].NullTypeCount > m_GVLociInfoList[j].NullTypeCount)
                                     {
-                                        isSaved[i] = true;
+                                        isUnidentified[i] = true;
                                         break;
                                     }
                                     else
                                     {
-                                        isSaved[j] = true;
+                                        isUnidentified[j] = true;
                                     }
                                 }
                             }
@@ -1996,11 +1996,11 @@ namespace LociScan
             {
                 for (int i = 0; i < variertyCount; i++)
                 {
-                    if (isSaved[i] == false)
+                    if (isUnidentified[i] == false)
                     {
                         for (int j = i + 1; j < variertyCount; j++)
                         {
-                            if (isSaved[j] == false)
+                            if (isUnidentified[j] == false)
                             {
                                 int haveDifCount = 0;
                                 for (int k = 0; k < countAxis0; k++)
@@ -2034,12 +2034,12 @@ namespace LociScan
                                 {
                                     if (m_GVLociInfoList[i].NullTypeCount > m_GVLociInfoList[j].NullTypeCount)
                                     {
-                                        isSaved[i] = true;
+                                        isUnidentified[i] = true;
                                         break;
                                     }
                                     else
                                     {
-                                        isSaved[j] = true;
+                                        isUnidentified[j] = true;
                                     }
                                 }
                             }
@@ -2048,14 +2048,14 @@ namespace LociScan
                 }
             }
 
-            for (int i = 0; i < isSaved.Length; i++)
+            for (int i = 0; i < isUnidentified.Length; i++)
             {
-                if (isSaved[i] == false)
+                if (isUnidentified[i] == false)
                 {
-                    sharePointCount++;
+                    identifiedCount++;
                 }
             }
-            result = Convert.ToDouble(sharePointCount) / variertyCount;
+            result = Convert.ToDouble(identifiedCount) / variertyCount;
             return result;
         }
 
@@ -2063,19 +2063,19 @@ namespace LociScan
         {
             double result = 0.0;
             int variertyCount = m_GVLociInfoList.Count;
-            bool[] isSaved = new bool[variertyCount];
-            int sharePointCount = 0;
+            bool[] isUnidentified = new bool[variertyCount];
+            int identifiedCount = 0;
             int countAxis0 = mElementIndexs.Length;
 
             if (rdbSNP.Checked)
             {
                 for (int i = 0; i < variertyCount; i++)
                 {
-                    if (isSaved[i] == false)
+                    if (isUnidentified[i] == false)
                     {
                         for (int j = i + 1; j < variertyCount; j++)
                         {
-                            if (isSaved[j] == false)
+                            if (isUnidentified[j] == false)
                             {
                                 int haveDifCount = 0;
                                 for (int k = 0; k < countAxis0; k++)
@@ -2097,12 +2097,12 @@ namespace LociScan
                                 {
                                     if (m_GVLociInfoList[i].NullTypeCount > m_GVLociInfoList[j].NullTypeCount)
                                     {
-                                        isSaved[i] = true;
+                                        isUnidentified[i] = true;
                                         break;
                                     }
                                     else
                                     {
-                                        isSaved[j] = true;
+                                        isUnidentified[j] = true;
                                     }
                                 }
                             }
@@ -2114,11 +2114,11 @@ namespace LociScan
             {
                 for (int i = 0; i < variertyCount; i++)
                 {
-                    if (isSaved[i] == false)
+                    if (isUnidentified[i] == false)
                     {
                         for (int j = i + 1; j < variertyCount; j++)
                         {
-                            if (isSaved[j] == false)
+                            if (isUnidentified[j] == false)
                             {
                                 int haveDifCount = 0;
                                 for (int k = 0; k < countAxis0; k++)
@@ -2152,12 +2152,12 @@ namespace LociScan
                                 {
                                     if (m_GVLociInfoList[i].NullTypeCount > m_GVLociInfoList[j].NullTypeCount)
                                     {
-                                        isSaved[i] = true;
+                                        isUnidentified[i] = true;
                                         break;
                                     }
                                     else
                                     {
-                                        isSaved[j] = true;
+                                        isUnidentified[j] = true;
                                     }
                                 }
                             }
@@ -2166,14 +2166,14 @@ namespace LociScan
                 }
             }
 
-            for (int i = 0; i < isSaved.Length; i++)
+            for (int i = 0; i < isUnidentified.Length; i++)
             {
-                if (isSaved[i] == false)
+                if (isUnidentified[i] == false)
                 {
-                    sharePointCount++;
+                    identifiedCount++;
                 }
             }
-            result = Convert.ToDouble(variertyCount) / sharePointCount;
+            result = Convert.ToDouble(variertyCount) / identifiedCount;
             return result;
         }
 
@@ -2182,7 +2182,7 @@ namespace LociScan
             double result = 0.0;
             int variertyCount = m_GVLociInfoList.Count;
             int varietyPairs = variertyCount * (variertyCount - 1);
-            int isSaved = 0;
+            int unidentifiedPairs = 0;
             int countAxis0 = mElementIndexs.Length;
 
             if (rdbSNP.Checked)
@@ -2204,7 +2204,7 @@ namespace LociScan
                         }
                         if (differentCount < m_ThresholdLociCount)
                         {
-                            isSaved++;
+                            unidentifiedPairs++;
                         }
                     }
                 }
@@ -2245,13 +2245,13 @@ namespace LociScan
                         }
                         if (differentCount < m_ThresholdLociCount)
                         {
-                            isSaved++;
+                            unidentifiedPairs++;
                         }
                     }
                 }
             }
 
-            result = 1 - Convert.ToDouble(isSaved) * 2 / varietyPairs;
+            result = 1 - Convert.ToDouble(unidentifiedPairs) * 2 / varietyPairs;
             return result;
         }
         private double CVDPinvForGA(int[] mElementIndexs)
@@ -2259,7 +2259,7 @@ namespace LociScan
             double result = 0.0;
             int variertyCount = m_GVLociInfoList.Count;
             int varietyPairs = variertyCount * (variertyCount - 1);
-            int isSaved = 0;
+            int unidentifiedPairs = 0;
             int countAxis0 = mElementIndexs.Length;
 
             if (rdbSNP.Checked)
@@ -2282,7 +2282,7 @@ namespace LociScan
                         }
                         if (differentCount < m_ThresholdLociCount)
                         {
-                            isSaved++;
+                            unidentifiedPairs++;
                         }
                     }
                 }
@@ -2323,13 +2323,13 @@ namespace LociScan
                         }
                         if (differentCount < m_ThresholdLociCount)
                         {
-                            isSaved++;
+                            unidentifiedPairs++;
                         }
                     }
                 }
             }
 
-            result = 1 / (1 - Convert.ToDouble(isSaved) * 2 / varietyPairs);
+            result = 1 / (1 - Convert.ToDouble(unidentifiedPairs) * 2 / varietyPairs);
             return result;
         }
         #endregion
