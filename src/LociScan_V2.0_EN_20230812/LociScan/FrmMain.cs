@@ -2946,8 +2946,8 @@ namespace LociScan
                     strPath = Application.StartupPath + strCSVName;
                 }
 
-                double result = 0;
-                double dCmax = 0;
+                double bestResult = 0;
+                double worstResult = 0;
                 double resultCatch = 0;
                 int[] selTempWorse = new int[tarGenomeSize];
                 int[] selTempBest = new int[tarGenomeSize];
@@ -2967,87 +2967,87 @@ namespace LociScan
                 {
                     case 0:
                         selTempWorse = m_All[0];
-                        dCmax = RVDPForGA(selTempWorse);
+                        worstResult = RVDPForGA(selTempWorse);
                         selTempBest = m_All[0];
-                        result = dCmax;
+                        bestResult = worstResult;
                         Parallel.For(1, m_All.Count, i => { mResult[i] = RVDPForGA(m_All[i]); });
                         break;
                     case 1:
                         selTempWorse = m_All[0];
-                        dCmax = CVDPForGA(selTempWorse);
+                        worstResult = CVDPForGA(selTempWorse);
                         selTempBest = m_All[0];
-                        result = dCmax;
+                        bestResult = worstResult;
                         Parallel.For(1, m_All.Count, i => { mResult[i] = CVDPForGA(m_All[i]); });
                         break;
                     case 2:
                         selTempWorse = m_All[0];
-                        dCmax = PVDPForGA(selTempWorse);
+                        worstResult = PVDPForGA(selTempWorse);
                         selTempBest = m_All[0];
-                        result = dCmax;
+                        bestResult = worstResult;
                         Parallel.For(1, m_All.Count, i => { mResult[i] = PVDPForGA(m_All[i]); });
                         break;
                     case 3:
                         selTempWorse = m_All[0];
-                        dCmax = TDPForGA(selTempWorse);
+                        worstResult = TDPForGA(selTempWorse);
                         selTempBest = m_All[0];
-                        result = dCmax;
+                        bestResult = worstResult;
                         Parallel.For(1, m_All.Count, i => { mResult[i] = TDPForGA(m_All[i]); });
                         break;
                     case 4:
                         selTempWorse = m_All[0];
-                        dCmax = RVDPinvForGA(selTempWorse);
+                        worstResult = RVDPinvForGA(selTempWorse);
                         selTempBest = m_All[0];
-                        result = dCmax;
+                        bestResult = worstResult;
                         Parallel.For(1, m_All.Count, i => { mResult[i] = RVDPinvForGA(m_All[i]); });
                         break;
                     case 5:
                         selTempWorse = m_All[0];
-                        dCmax = CVDPinvForGA(selTempWorse);
+                        worstResult = CVDPinvForGA(selTempWorse);
                         selTempBest = m_All[0];
-                        result = dCmax;
+                        bestResult = worstResult;
                         Parallel.For(1, m_All.Count, i => { mResult[i] = CVDPinvForGA(m_All[i]); });
                         break;
                     case 6:
                         selTempWorse = m_All[0];
-                        dCmax = TDPinvForGA(selTempWorse);
+                        worstResult = TDPinvForGA(selTempWorse);
                         selTempBest = m_All[0];
-                        result = dCmax;
+                        bestResult = worstResult;
                         Parallel.For(1, m_All.Count, i => { mResult[i] = TDPinvForGA(m_All[i]); });
                         break;
                     case 7:
                         selTempWorse = m_All[0];
-                        dCmax = OVDPForGA(selTempWorse);
+                        worstResult = OVDPForGA(selTempWorse);
                         selTempBest = m_All[0];
-                        result = dCmax;
+                        bestResult = worstResult;
                         Parallel.For(1, m_All.Count, i => { mResult[i] = OVDPForGA(m_All[i]); });
                         break;
                 }
                 for (int i = 1; i < iCmbCounts; i++)
                 {
                     resultCatch = mResult[i];
-                    if (inv ? resultCatch < result : resultCatch > result)
+                    if (inv ? resultCatch < bestResult : resultCatch > bestResult)
                     {
                         selTempBest = m_All[i];
-                        result = resultCatch;
+                        bestResult = resultCatch;
                     }
 
-                    if (inv ? resultCatch > dCmax : resultCatch < dCmax)
+                    if (inv ? resultCatch > worstResult : resultCatch < worstResult)
                     {
                         selTempWorse = m_All[i];
-                        dCmax = resultCatch;
+                        worstResult = resultCatch;
                     }
                 }
 
                 if (rdbUnitResult.Checked)
                 {
                     StreamWriter sw = new StreamWriter(strPath);
-                    string giveInformation = string.Format(@"{0},{1}", 0, dCmax);
+                    string giveInformation = string.Format(@"{0},{1}", 0, worstResult);
                     for (int i = 0; i < selTempWorse.Length; i++)
                     {
                         giveInformation += string.Format(@",{0}", m_LociName[selTempWorse[i]]);
                     }
                     sw.WriteLine(giveInformation);
-                    giveInformation = string.Format(@"{0},{1}", 1, result);
+                    giveInformation = string.Format(@"{0},{1}", 1, bestResult);
                     for (int i = 0; i < selTempBest.Length; i++)
                     {
                         giveInformation += string.Format(@",{0}", m_LociName[selTempBest[i]]);
@@ -3057,14 +3057,14 @@ namespace LociScan
                 }
                 else
                 {
-                    string giveInformation = string.Format(@"{0}-worst,{1}", mRunName, dCmax);
+                    string giveInformation = string.Format(@"{0}-worst,{1}", mRunName, worstResult);
                     for (int i = 0; i < selTempWorse.Length; i++)
                     {
                         giveInformation += string.Format(@",{0}", m_LociName[selTempWorse[i]]);
                     }
                     m_ResultList.Add(giveInformation);
 
-                    giveInformation = string.Format(@"{0}-best,{1}", mRunName, result);
+                    giveInformation = string.Format(@"{0}-best,{1}", mRunName, bestResult);
                     for (int i = 0; i < selTempBest.Length; i++)
                     {
                         giveInformation += string.Format(@",{0}", m_LociName[selTempBest[i]]);
