@@ -2803,6 +2803,7 @@ namespace LociScan
                 LociSummaryInfo giveLociInfo = m_LociSummary[i];
                 string strCatch = "";
                 int[] cmpResult = new int[2];
+                byte cmpType = 0;
                 for (int j = 0; j < varietyCounts; j++)
                 {
                     LociInfo giveGVLoci = m_GVLociInfoList[j].LociInfo[i];
@@ -2813,6 +2814,7 @@ namespace LociScan
                         {
                             strCatch = str;
                             cmpResult = giveGVLoci.iType;
+                            cmpType = giveGVLoci.bType;
                         }
                         else
                         {
@@ -2830,7 +2832,7 @@ namespace LociScan
                                         break;
                                     }
                                 }
-                                else if (SNPTypeStringToByteByPN(strCatch) != giveGVLoci.bType)
+                                else if (cmpType != giveGVLoci.bType)
                                 {
                                     giveLociInfo.Mutation = true;
                                     break;
