@@ -1,4 +1,5 @@
 using System.Collections;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -86,12 +87,19 @@ namespace LociScan.Tests
         }
 
         [Fact]
-        public void WarnsWhenDataDoNotMatchTheMarkerType()
+        public void WarnsWhenDataDoNotMatchTheMarkerTypeOrCannotBeRead()
         {
             using (Window window = Open(SSRRowsSamples, "rdbRowSamplesColumnLoci"))
             {
                 Assert.Equal(new[] { "Data don't match marker type, please change another source！" }, window.Messages);
                 Assert.Equal("", window.Get<TextBox>("txtDataFilePath").Text);
+            }
+            using (Window window = new Window())
+            {
+                string path = window.File("", "Locus,S1,S2", "L1,AA,GG,AA"); // a row longer than the header
+                window.Click("btnOpenDataCSV_Click", path);
+                Assert.Equal(new[] { "Reading file error, please contract author！" }, window.Messages);
+                new FileStream(path, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Close(); // the reader has let it go
             }
         }
 

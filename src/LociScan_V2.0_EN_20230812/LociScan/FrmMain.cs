@@ -273,11 +273,12 @@ namespace LociScan
             int i = 0;
             string strCatch = "";
             bool isTypeOk = true;
+            StreamReader sr = null;
             try
             {
                 if (File.Exists(m_DataPath))
                 {
-                    StreamReader sr = new StreamReader(m_DataPath);
+                    sr = new StreamReader(m_DataPath);
                     m_GVLociInfoList = new List<DataInfo>();
                     m_LociSummary = new List<LociSummaryInfo>();
                     string data;
@@ -545,6 +546,10 @@ namespace LociScan
             }
             catch
             {
+                if (sr != null)
+                {
+                    sr.Close();
+                }
                 this.Cursor = Cursors.Default;
                 string giveInfomation = string.Format(@"Reading file error, please contract author！{0}", strCatch);
                 MessageBox.Show(giveInfomation, "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
