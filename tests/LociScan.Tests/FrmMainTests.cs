@@ -185,6 +185,7 @@ namespace LociScan.Tests
                 window.Get<TabControl>("tbScanAnalysisContent").SelectedIndex = 1;
                 window.Check("rdbUnitResult");
                 window.Set("txtGenomeSize", "2");
+                window.Set("txtBatchGS1", ""); // the batch range is off while one number of target loci is set
                 window.Click("btnScanAnalysis_Click");
                 Assert.Equal(new[] { "0,0.5,L4,L3", "1,1,L2,L1" }, window.Result("LociScan_R000G002_EA_"));
             }

@@ -1087,7 +1087,7 @@ namespace LociScan
                 {
                     case "LociScan":
                         #region LociScan
-                        if (int.TryParse(txtGenomeSize.Text, out genomesize) == false || int.TryParse(txtBatchGS1.Text, out genomesizefrom) == false || int.TryParse(txtBatchGS2.Text, out genomesizeto) == false)
+                        if (rdbGenomeSize.Checked ? int.TryParse(txtGenomeSize.Text, out genomesize) == false : (int.TryParse(txtBatchGS1.Text, out genomesizefrom) == false || int.TryParse(txtBatchGS2.Text, out genomesizeto) == false))
                         {
                             thread.Abort();
                             this.Cursor = Cursors.Default;
@@ -1095,7 +1095,7 @@ namespace LociScan
                             MessageBox.Show(strCatch, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             return;
                         }
-                        else if (genomesize < 2 || genomesizefrom < 2 || genomesizeto < 2 || genomesizefrom > genomesizeto)
+                        else if (rdbGenomeSize.Checked ? genomesize < 2 : (genomesizefrom < 2 || genomesizeto < 2 || genomesizefrom > genomesizeto))
                         {
                             thread.Abort();
                             this.Cursor = Cursors.Default;
