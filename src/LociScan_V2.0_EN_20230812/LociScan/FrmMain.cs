@@ -581,12 +581,13 @@ namespace LociScan
             thread.Start();
 
             string strCatch = "";
+            StreamReader sr = null;
             try
             {
                 m_SelectedLociIndexList = new List<CheckLociInfo>();
                 if (File.Exists(m_LociPath))
                 {
-                    StreamReader sr = new StreamReader(m_LociPath);
+                    sr = new StreamReader(m_LociPath);
                     string data;
                     string[] result = new string[1];
                     while ((data = sr.ReadLine()) != null)
@@ -656,6 +657,10 @@ namespace LociScan
             }
             catch
             {
+                if (sr != null)
+                {
+                    sr.Close();
+                }
                 thread.Abort();
                 this.Cursor = Cursors.Default;
                 string giveInfomation = string.Format(@"Reading file error, please contract author！{0}", strCatch);
