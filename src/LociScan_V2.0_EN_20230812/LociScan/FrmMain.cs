@@ -651,7 +651,7 @@ namespace LociScan
                 else
                 {
                     MessageBox.Show("File not exit, please change another source！", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    txtDataFilePath.Text = "";
+                    txtLociFilePath.Text = "";
                     this.btnOpenLociCSV.Focus();
                 }
             }
