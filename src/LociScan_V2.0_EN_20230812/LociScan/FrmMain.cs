@@ -1507,7 +1507,7 @@ namespace LociScan
                 double giveNum = Math.Floor(2000000000d / (variertyCount * variertyCount));
                 int iChildMatrixCount = Convert.ToInt32(Math.Ceiling(lociCount / giveNum));
 
-                m_EachCount = lociCount / iChildMatrixCount;
+                m_EachCount = Convert.ToInt32(Math.Ceiling((double)lociCount / iChildMatrixCount));
                 m_MatrixList = new List<bool[, ,]>();
 
                 for (int l = 0; l < iChildMatrixCount; l++)
@@ -1565,7 +1565,7 @@ namespace LociScan
                     iChildMatrixCount = 1;
                 }
 
-                m_EachCount = lociCount / iChildMatrixCount;
+                m_EachCount = Convert.ToInt32(Math.Ceiling((double)lociCount / iChildMatrixCount));
                 m_MatrixList = new List<bool[, ,]>();
 
                 for (int l = 0; l < iChildMatrixCount; l++)
