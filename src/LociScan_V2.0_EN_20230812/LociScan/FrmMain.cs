@@ -2685,24 +2685,24 @@ namespace LociScan
                 #endregion
 
                 #region 写入
-                StreamWriter sw = new StreamWriter(strPath, true, Encoding.Default);
-                switch (m_OperationName)
+                using (StreamWriter sw = new StreamWriter(strPath, true, Encoding.Default))
                 {
-                    case "LociCheck":
-                        for (int i = 0, z = m_SelectedLociIndexList.Count; i < z; i++)
-                        {
-                            CheckLociInfo temp = m_SelectedLociIndexList[i];
-                            string giveInformation = string.Format(@"{0},{1}", temp.LCName, temp.VDP.ToString());
-                            for (int k = 0, z1 = temp.UnIdentifySampleName.Count; k < z1; k++)
+                    switch (m_OperationName)
+                    {
+                        case "LociCheck":
+                            for (int i = 0, z = m_SelectedLociIndexList.Count; i < z; i++)
                             {
-                                giveInformation += string.Format(@",{0}", temp.UnIdentifySampleName[k]);
+                                CheckLociInfo temp = m_SelectedLociIndexList[i];
+                                string giveInformation = string.Format(@"{0},{1}", temp.LCName, temp.VDP.ToString());
+                                for (int k = 0, z1 = temp.UnIdentifySampleName.Count; k < z1; k++)
+                                {
+                                    giveInformation += string.Format(@",{0}", temp.UnIdentifySampleName[k]);
+                                }
+                                sw.WriteLine(giveInformation);
                             }
-                            sw.WriteLine(giveInformation);
-                        }
-                        break;
+                            break;
+                    }
                 }
-
-                sw.Close();
                 #endregion
 
                 return true;
